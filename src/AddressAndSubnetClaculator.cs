@@ -5,6 +5,7 @@ namespace IPAddressCalculator
 {
     using System;
     using System.Net;
+    using System.Net.Sockets;
     using System.Web;
     using System.Web.UI;
 
@@ -20,9 +21,17 @@ namespace IPAddressCalculator
             {
                 // Only prefix lengths 0 to 32 are accepted, because an IPv4 mask has exactly 32
                 // bits.
-                if (Convert.ToInt32(this.txtNetMask.Text) >= 0 && Convert.ToInt32(this.txtNetMask.Text) <= 32)
+                if (int.TryParse(this.txtNetMask.Text, out int iNetMask) && iNetMask >= 0 && iNetMask <= 32)
                 {
-                    IPAddress iAddress = IPAddress.Parse(Convert.ToString(this.txtIPAddress.Text));
+                    IPAddress iAddress;
+                    if (!IPAddress.TryParse(Convert.ToString(this.txtIPAddress.Text), out iAddress) || iAddress.AddressFamily != AddressFamily.InterNetwork)
+                    {
+                        this.lblSubnet.Text = "";
+                        this.lblNetWork.Text = "";
+                        this.lblBroadCast.Text = "";
+                        this.lblError.Text = "Please provide proper IPv4 Address";
+                        return;
+                    }
 
                     var iSubnetaddress = IPAddressTest.getSubnetAddressFromIPNetMask(this.txtNetMask.Text);
 

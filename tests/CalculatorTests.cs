@@ -39,6 +39,8 @@ namespace IPAddressCalculator.Tests
         [InlineData("10.1.2.3", "", "No Net Mask Given")]
         [InlineData("10.1.2.3", "33", "Pleae provide proper Netmask")]
         [InlineData("10.1.2.3", "-1", "Pleae provide proper Netmask")]
+        [InlineData("10.1.2.3", "abc", "Pleae provide proper Netmask")]
+        [InlineData("10.1.2.300", "24", "Please provide proper IPv4 Address")]
         public void CalculateBlanksResultsAndShowsError(string address, string netMask, string error)
         {
             Assert.Equal(new[] { error, "", "", "" }, new CalculatorPage(address, netMask).Shown);
