@@ -1,6 +1,3 @@
-using IPAddressCalculator;
-using System;
-
 namespace IPAddressCalculator
 {
     using System;
