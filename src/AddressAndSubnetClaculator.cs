@@ -14,14 +14,13 @@ namespace IPAddressCalculator
         {
             // Both fields must be non-empty before any parsing. Otherwise every result label is
             // cleared and an error is shown.
-            if (!string.IsNullOrEmpty(Convert.ToString(this.txtIPAddress.Text)) && !string.IsNullOrEmpty(Convert.ToString(this.txtNetMask.Text)))
+            if (!string.IsNullOrEmpty(this.txtIPAddress.Text) && !string.IsNullOrEmpty(this.txtNetMask.Text))
             {
                 // Only prefix lengths 0 to 32 are accepted, because an IPv4 mask has exactly 32
                 // bits.
                 if (int.TryParse(this.txtNetMask.Text, out int iNetMask) && iNetMask >= 0 && iNetMask <= 32)
                 {
-                    IPAddress iAddress;
-                    if (!IPAddress.TryParse(Convert.ToString(this.txtIPAddress.Text), out iAddress) || iAddress.AddressFamily != AddressFamily.InterNetwork)
+                    if (!IPAddress.TryParse(this.txtIPAddress.Text, out IPAddress iAddress) || iAddress.AddressFamily != AddressFamily.InterNetwork)
                     {
                         this.lblSubnet.Text = "";
                         this.lblNetWork.Text = "";
