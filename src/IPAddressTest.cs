@@ -23,12 +23,12 @@ namespace IPAddressCalculator
             if (ipAdressBytes.Length != subnetMaskBytes.Length)
                 throw new System.ArgumentException("Lengths of IP address and subnet mask do not match.");
 
-            byte[] broadcastAddress = new byte[ipAdressBytes.Length];
-            for (int i = 0; i < broadcastAddress.Length; i++)
+            byte[] networkAddress = new byte[ipAdressBytes.Length];
+            for (int i = 0; i < networkAddress.Length; i++)
             {
-                broadcastAddress[i] = (byte)(ipAdressBytes[i] & (subnetMaskBytes[i]));
+                networkAddress[i] = (byte)(ipAdressBytes[i] & (subnetMaskBytes[i]));
             }
-            return new System.Net.IPAddress(broadcastAddress);
+            return new System.Net.IPAddress(networkAddress);
         }
 
         /// <summary>
