@@ -76,8 +76,8 @@ namespace IPAddressCalculator
                     {
                         mask = (mask + Math.Pow(2, i));
                     }
-                    Double orlAddress = 255 - mask;
-                    subnetAddress = "255.255.255." + Convert.ToString(orlAddress);
+                    Double maskOctet = 255 - mask;
+                    subnetAddress = "255.255.255." + Convert.ToString(maskOctet);
                 }
                 else if (nmask > 8 && nmask <= 16)
                 {
@@ -89,8 +89,8 @@ namespace IPAddressCalculator
                     {
                         mask = (mask + Math.Pow(2, i));
                     }
-                    Double orlAddress = 255 - mask;
-                    subnetAddress = "255.255." + Convert.ToString(orlAddress) + ".0";
+                    Double maskOctet = 255 - mask;
+                    subnetAddress = "255.255." + Convert.ToString(maskOctet) + ".0";
                 }
                 else if (nmask > 16 && nmask <= 24)
                 {
@@ -100,8 +100,8 @@ namespace IPAddressCalculator
                     {
                         mask = (mask + Math.Pow(2, i));
                     }
-                    Double orlAddress = 255 - mask;
-                    subnetAddress = "255." + Convert.ToString(orlAddress) + ".0.0";
+                    Double maskOctet = 255 - mask;
+                    subnetAddress = "255." + Convert.ToString(maskOctet) + ".0.0";
                 }
                 else if (nmask > 24 && nmask <= 32)
                 {
@@ -113,8 +113,8 @@ namespace IPAddressCalculator
                     {
                         mask = (mask + Math.Pow(2, i));
                     }
-                    Double orlAddress = 255 - mask;
-                    subnetAddress = Convert.ToString(orlAddress) + ".0.0.0";
+                    Double maskOctet = 255 - mask;
+                    subnetAddress = Convert.ToString(maskOctet) + ".0.0.0";
                 }
             }
 
