@@ -7,7 +7,7 @@ namespace IPAddressCalculator
         #region Methods
 
         /// <summary>
-        /// Gets the the network address for the given host address and subnet mask.
+        /// Gets the network address for the given host address and subnet mask.
         /// </summary>
         /// <param name="address">The host address.</param>
         /// <param name="subnetMask">The subnet mask.</param>
@@ -32,7 +32,7 @@ namespace IPAddressCalculator
         }
 
         /// <summary>
-        /// Gets the the broadcast address for the given host address and subnet mask.
+        /// Gets the broadcast address for the given host address and subnet mask.
         /// </summary>
         /// <param name="address">The host address.</param>
         /// <param name="subnetMask">The subnet mask.</param>
